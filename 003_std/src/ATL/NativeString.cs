@@ -1,0 +1,29 @@
+namespace ATL
+{
+	using System.Runtime.InteropServices;
+	using System.Runtime.CompilerServices;
+	using Microsoft.VisualC;
+
+	[NativeCppClass]
+	[MiscellaneousBits(64)]
+	[DebugInfoInPDB]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct NativeString
+	{
+		/// <summary>
+		/// Copy assignment that concatenates the source handle onto the destination rather than
+		/// replacing it.
+		/// </summary>
+		[SpecialName]
+		public static unsafe void CopyNativeString(NativeString* destination, NativeString* source)
+		{
+			Module1.ConcatStringHandles(destination, source);
+		}
+
+		[SpecialName]
+		public static unsafe void DisposeNativeString(NativeString* value)
+		{
+			Module1.FreeStringHandle(value);
+		}
+	}
+}
