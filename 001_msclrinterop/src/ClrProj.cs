@@ -154,6 +154,23 @@ public class BomConfigPresenter : CyreDex.BomConfigPresenterBase
 	{
 		mXmdPresenter = presenter;
 	}
+	public unsafe CyreDex.FieldRow[] GetRows()
+	{
+		return Module1.BomGetRows(mXmdPresenter);
+	}
+	public unsafe string[] GetFieldTypes()
+	{
+		return Module1.BomGetFieldTypes(mXmdPresenter);
+	}
+	public unsafe string[] GetJustifyTypes()
+	{
+		return Module1.BomGetJustifyTypes(mXmdPresenter);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool OnOk(CyreDex.FieldRow[] rows)
+	{
+		return Module1.BomOnOk(mXmdPresenter, rows);
+	}
 };
 namespace ATL
 {
@@ -273,6 +290,27 @@ public class InterfCheckPresenterClr : CyreDex.InterfCheckPresenterInterface
 	{
 		nativePresenter = native;
 	}
+	public unsafe void OnClickSave(ref CyreDex.ComParams com, ref CyreDex.CheckSpec[] rows)
+	{
+		Module1.InterfCheckOnClickSave(nativePresenter, ref com, ref rows);
+	}
+	public unsafe void OnClickSaveAs(ref CyreDex.ComParams com, ref CyreDex.CheckSpec[] rows)
+	{
+		Module1.InterfCheckOnClickSaveAs(nativePresenter, ref com, ref rows);
+	}
+	public unsafe void OnClickOpen(ref CyreDex.ComParams com, ref CyreDex.CheckSpec[] rows)
+	{
+		Module1.InterfCheckOnClickOpen(nativePresenter, ref com, ref rows);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool OnCheck(ref CyreDex.ComParams com, ref CyreDex.CheckSpec[] rows)
+	{
+		return Module1.InterfCheckOnCheck(nativePresenter, ref com, ref rows);
+	}
+	public unsafe void OnClose()
+	{
+		Module1.InterfCheckOnClose(nativePresenter);
+	}
 };
 public class InterfReportPresenterClr : CyreDex.InterfReportPresenterBase
 {
@@ -280,6 +318,30 @@ public class InterfReportPresenterClr : CyreDex.InterfReportPresenterBase
 	public unsafe InterfReportPresenterClr(InterfReportPresenterBase* native)
 	{
 		nativePresenter = native;
+	}
+	public unsafe void OnRowChanged(int newRow)
+	{
+		Module1.InterfReportOnRowChanged(nativePresenter, newRow);
+	}
+	public unsafe void OnBackup()
+	{
+		Module1.InterfReportOnBackup(nativePresenter);
+	}
+	public unsafe void On3dRadio()
+	{
+		Module1.InterfReportOn3dRadio(nativePresenter);
+	}
+	public unsafe void On2dRadio()
+	{
+		Module1.InterfReportOn2dRadio(nativePresenter);
+	}
+	public unsafe CyreDex.InterfReportRow[] OnRecheck()
+	{
+		return Module1.InterfReportOnRecheck(nativePresenter);
+	}
+	public unsafe void OnClose()
+	{
+		Module1.InterfReportOnClose(nativePresenter);
 	}
 };
 public class LicenseDataPresenter : CyreDex.Licensing.LicenseDataPresenterBase
@@ -293,6 +355,17 @@ public class LicenseDataPresenter : CyreDex.Licensing.LicenseDataPresenterBase
 	{
 		mHandler = handler;
 	}
+	public override unsafe CyreDex.Licensing.LicenseData RegisterCode(string licenseCode)
+	{
+		using (msclr.interop.marshal_context context = new msclr.interop.marshal_context())
+		{
+			return Module1.LicenseRegisterCode(mHandler, context.ConvertToNative(&licenseCode));
+		}
+	}
+	public override unsafe int LicenseReleased()
+	{
+		return Module1.LicenseReleased(mHandler);
+	}
 };
 public class MpDgPresenter : CyreDex.MpDgPresenter
 {
@@ -300,6 +373,45 @@ public class MpDgPresenter : CyreDex.MpDgPresenter
 	public unsafe MpDgPresenter(MpDgPresenterBase* presenter)
 	{
 		mXmdPresenter = presenter;
+	}
+	public unsafe int OnOk()
+	{
+		return Module1.MpDgOnOk(mXmdPresenter);
+	}
+	public unsafe void OnClickPlEdit()
+	{
+		Module1.MpDgOnClickPlEdit(mXmdPresenter);
+	}
+	public unsafe void OnClickClamping()
+	{
+		Module1.MpDgOnClickClamping(mXmdPresenter);
+	}
+	public unsafe void OnChangeHorClear(ref CyreDex.MpDgData d)
+	{
+		Module1.MpDgOnChangeHorClear(mXmdPresenter, ref d);
+	}
+	public unsafe void OnChangeVerClear(ref CyreDex.MpDgData d)
+	{
+		Module1.MpDgOnChangeVerClear(mXmdPresenter, ref d);
+	}
+	public unsafe void OnChangeEjDist(ref CyreDex.MpDgData d)
+	{
+		Module1.MpDgOnChangeEjDist(mXmdPresenter, ref d);
+	}
+	public unsafe void OnLayoutChange(ref CyreDex.MpDgData d)
+	{
+		Module1.MpDgOnLayoutChange(mXmdPresenter, ref d);
+	}
+	public unsafe string CalcEvaluate(string strIn)
+	{
+		using (msclr.interop.marshal_context context = new msclr.interop.marshal_context())
+		{
+			return Module1.MpDgCalcEvaluate(mXmdPresenter, context.ConvertToNative(&strIn));
+		}
+	}
+	public unsafe void OnPlateTableChange(int rowIndex, int colIndex, ref CyreDex.MpDgData d)
+	{
+		Module1.MpDgOnPlateTableChange(mXmdPresenter, rowIndex, colIndex, ref d);
 	}
 };
 /// <summary>
@@ -339,6 +451,22 @@ public class TbiPresenter : CyreDex.TbiPresenter
 	public unsafe TbiPresenter(TbiPresenterBase* presenter)
 	{
 		mXmdPresenter = presenter;
+	}
+	public unsafe void OnChangeFormat(ref CyreDex.TblockFieldRow[] curTable)
+	{
+		Module1.TbiOnChangeFormat(mXmdPresenter, ref curTable);
+	}
+	public unsafe CyreDex.TblockFieldRow[] GetRows()
+	{
+		return Module1.TbiGetRows(mXmdPresenter);
+	}
+	public unsafe string GetName()
+	{
+		return Module1.TbiGetName(mXmdPresenter);
+	}
+	public unsafe string GetDesc()
+	{
+		return Module1.TbiGetDesc(mXmdPresenter);
 	}
 };
 namespace std
@@ -766,3 +894,137 @@ namespace std
 		private Int64 _data;
 	};
 }
+/// <summary>
+/// The module's own native classes, known here only by the bytes their handlers touch: each Size
+/// covers the highest offset the module's code reads or writes.
+/// </summary>
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 212), MiscellaneousBits(65)]
+internal struct cfgEjectionBushing
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 212), MiscellaneousBits(65)]
+internal struct cfgEjectionPin
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 308), MiscellaneousBits(65)]
+internal struct cfgLeaderpin
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 308), MiscellaneousBits(65)]
+internal struct cfgOffset
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 204), MiscellaneousBits(65)]
+internal struct cfgplate_chamfer
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 220), MiscellaneousBits(65)]
+internal struct cfgReturnPins
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 224), MiscellaneousBits(65)]
+internal struct cfgScrews
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 212), MiscellaneousBits(65)]
+internal struct cfgShoulderBushing
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 248), MiscellaneousBits(65)]
+internal struct cfgStopButtonsDg
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 464), MiscellaneousBits(65)]
+internal struct colors
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 208), MiscellaneousBits(65)]
+internal struct componPlacement
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 1008), MiscellaneousBits(65)]
+internal struct miscellaneous
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 228), MiscellaneousBits(65)]
+internal struct NewName
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 116), MiscellaneousBits(65)]
+internal struct plate_export
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 160), MiscellaneousBits(65)]
+internal struct SprueWellDg
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 672), MiscellaneousBits(65)]
+internal struct SurfProjDg
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 14332), MiscellaneousBits(65)]
+internal struct Waterlines
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 8), MiscellaneousBits(65)]
+internal struct CfgApp
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 116), MiscellaneousBits(65)]
+internal struct bom_options
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 116), MiscellaneousBits(65)]
+internal struct EpOptionsDlg
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 84), MiscellaneousBits(65)]
+internal struct WComboBox
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 92), MiscellaneousBits(65)]
+internal struct CColorCombo
+{
+	private Int32 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 32), MiscellaneousBits(65)]
+internal struct CDTData
+{
+	private Int64 _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 1), MiscellaneousBits(65)]
+internal struct CfgxFile
+{
+	private byte _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 1), MiscellaneousBits(65)]
+internal struct PlateExportSettings
+{
+	private byte _data;
+};
+[NativeCppClass, DebugInfoInPDB, StructLayout(LayoutKind.Sequential, Size = 164), MiscellaneousBits(65)]
+internal struct lrinfo
+{
+	private Int32 _data;
+};

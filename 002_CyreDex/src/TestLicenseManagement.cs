@@ -20,7 +20,7 @@ namespace CyreDex
             /// </summary>
             public override LicenseData RegisterCode(string l)
             {
-                return Licensed();
+                return TestLicenseManagement.Licensed();
             }
 
             /// <summary>

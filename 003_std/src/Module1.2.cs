@@ -154,6 +154,15 @@ internal partial class Module1
 		Module1.GetWindowItemInt((CWnd*)dialog, 0);
 	}
 
+	/// <summary>
+	/// The unit every configuration dialog shows: true for metric.
+	/// </summary>
+	internal static bool ShowMetric;
+
+	internal static bool _cfgxFileCreated;
+
+	internal static unsafe CfgxFile* _cfgxFileInstance;
+
 	internal static void set_show_metric([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool OnOff)
 	{
 		ShowMetric = OnOff;
@@ -275,6 +284,29 @@ internal partial class Module1
 			Module1.ConvertSprueWellUnits(dialog);
 			Module1.ShowSprueWellValues(dialog);
 		}
+	}
+
+	/// <summary>
+	/// Converts the four stored values (the doubles at 128, 136, 144 and 152) to the other unit by
+	/// 25.4 and records that unit in the byte at offset 120 (1 for metric).
+	/// </summary>
+	internal static unsafe void ConvertSprueWellUnits(SprueWellDg* dialog)
+	{
+		bool metric = *(byte*)((nint)dialog + 120) != 0;
+		double factor = metric ? (1.0 / 25.4) : 25.4;
+		for (int offset = 128; offset <= 152; offset += 8)
+		{
+			*(double*)((nint)dialog + offset) *= factor;
+		}
+		*(byte*)((nint)dialog + 120) = (byte)(metric ? 0 : 1);
+	}
+
+	/// <summary>
+	/// Puts the members back into the dialog's controls.
+	/// </summary>
+	internal static unsafe void ShowSprueWellValues(SprueWellDg* dialog)
+	{
+		Module1.GetWindowItemInt((CWnd*)dialog, 0);
 	}
 
 	/// <summary>
@@ -648,17 +680,17 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void LoadCfgxFile(CfgxFile* file, ATL.NativeString* cfgFile)
 	{
-		char* buffer = Module1.GetBufferSource((ATL.NativeCString*)cfgFile);
+		char* buffer = Module1.GetBufferSource((ATL.NativeString*)cfgFile);
 		string basePath = (buffer == null) ? null : new string(buffer);
 		string path = basePath + ".cfgx";
 		// Loads into the shared static fields of ManagedData. The file argument is not used by
 		// either accessor.
-		PlateExportConfigFileIO.LoadCfgx(path, ref Module1.GetCommonOptions((PlateExportSettings*)file), ref Module1.GetExportFields((PlateExportSettings*)file));
+		PlateExportConfigFileIO.LoadCfgx(path, out Module1.GetCommonOptions((PlateExportSettings*)file), out Module1.GetExportFields((PlateExportSettings*)file));
 	}
 
 	internal static unsafe void SaveCfgxFile(CfgxFile* file, ATL.NativeString* manCfgPath)
 	{
-		char* buffer = Module1.GetBufferSource((ATL.NativeCString*)manCfgPath);
+		char* buffer = Module1.GetBufferSource((ATL.NativeString*)manCfgPath);
 		string basePath = (buffer == null) ? null : new string(buffer);
 		string path = basePath + ".cfgx";
 		ref BindingList<CyreDex.PlateExportField> obj = ref Module1.GetExportFields((PlateExportSettings*)file);
@@ -804,14 +836,14 @@ internal partial class Module1
 		Module1._stateA = default(d.Progress.State);
 	}
 
-	internal static unsafe void OnModuleLoadFailedInit(d.LanguageSupport* support)
+	internal static unsafe void OnModuleLoadFailedInit(NativeLayouts.LanguageSupport* support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void RegisterUnloadEvents(d.LanguageSupport* support)
+	internal static unsafe void RegisterUnloadEvents(NativeLayouts.LanguageSupport* support)
 	{
 		Module1.SetGcHandleTarget((GcHandleSlot*)support, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterHandler(new EventHandler(Module1.OnDomainUnload));
@@ -857,7 +889,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal static unsafe void HandleUnloadFailure(d.LanguageSupport* support, Exception innerException)
+	internal static unsafe void HandleUnloadFailure(NativeLayouts.LanguageSupport* support, Exception innerException)
 	{
 		try
 		{
@@ -880,7 +912,7 @@ internal partial class Module1
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal static unsafe void StartNativeModule(d.LanguageSupport* support)
+	internal static unsafe void StartNativeModule(NativeLayouts.LanguageSupport* support)
 	{
 		bool flag = false;
 		// The increment happens inside a finally block, so it cannot be interrupted. The flag then
@@ -918,13 +950,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe d.LanguageSupport* CreateGcHandleHolder(d.LanguageSupport* support)
+	internal static unsafe NativeLayouts.LanguageSupport* CreateGcHandleHolder(NativeLayouts.LanguageSupport* support)
 	{
 		Module1.AllocGcHandle((GcHandleSlot*)support);
 		return support;
 	}
 
-	internal static unsafe void FreeGcHandleHolder(d.LanguageSupport* support)
+	internal static unsafe void FreeGcHandleHolder(NativeLayouts.LanguageSupport* support)
 	{
 		Module1.FreeGcHandle((GcHandleSlot*)support);
 	}

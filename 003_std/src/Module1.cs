@@ -17,7 +17,7 @@ AfxThrowOleException(hr);
 
         internal static unsafe void RegisterExitHandler() 
 {
-  _atexit_m((delegate*<void>) &OnProcessExit);
+  _atexit_m((delegate*<void>) (delegate*<void*, int>) &OnProcessExit);
 }
 
 internal static unsafe int config_init(char* cfgpath)

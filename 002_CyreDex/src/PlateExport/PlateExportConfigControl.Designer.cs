@@ -29,7 +29,7 @@ namespace CyreDex.PlateExport
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.comControls = new CyreDex.PlateExport.PlateExportCommonOptionsControl();
+            this.comControls = new CyreDex.PlateExportCommonOptionsControl();
             this.label1 = new System.Windows.Forms.Label();
             this.exFilename = new System.Windows.Forms.Label();
             this.remRowBtn = new System.Windows.Forms.Button();
@@ -169,7 +169,7 @@ namespace CyreDex.PlateExport
             // 
             // plateExportFieldBindingSource
             // 
-            this.plateExportFieldBindingSource.DataSource = typeof(CyreDex.PlateExport.PlateExportField);
+            this.plateExportFieldBindingSource.DataSource = typeof(CyreDex.PlateExportField);
             // 
             // upBtn
             // 

@@ -3,10 +3,8 @@ namespace msclr.interop
 	using System.Collections.Generic;
 	using System.Runtime.InteropServices;
 
-	internal class marshal_context : System.IDisposable
+	internal partial class marshal_context : System.IDisposable
 	{
-		internal readonly LinkedList<object> _clean_up_list = new LinkedList<object>();
-
 		public marshal_context()
 		{
 		}
@@ -32,21 +30,18 @@ namespace msclr.interop
 			}
 		}
 
-		protected virtual void Dispose([param: MarshalAs(UnmanagedType.U1)] bool disposing)
+		public partial class StringMarshaler
 		{
-			if (disposing)
+			/// <summary>
+			/// Gives a UTF-16 copy of the string. The copy is recorded in the context's list, so it
+			/// lives until the context is disposed.
+			/// </summary>
+			public static unsafe char* marshal_as(string* _from, LinkedList<object> _clean_up_list)
 			{
-				ReleaseCleanUpList();
+				char* result;
+				_clean_up_list.AddLast(new HGlobalString(&result, *_from));
+				return result;
 			}
-		}
-
-		/// <summary>
-		/// The list is released only on explicit disposal. No finalizer path cleans it up.
-		/// </summary>
-		public void Dispose()
-		{
-			Dispose(true);
-			System.GC.SuppressFinalize(this);
 		}
 	}
 }
