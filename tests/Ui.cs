@@ -39,6 +39,20 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>Acts on the form each time the timer finds it showing, until disposed.</summary>
+        public static IDisposable Answering(Func<Form, bool> match, Action<Form> act)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form != null)
+                    act(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Closes the next message box; its caption goes into the box's Text.</summary>
         public static Box AnswerMessageBox()
         {
