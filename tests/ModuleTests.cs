@@ -84,26 +84,30 @@ namespace Tests
         {
             HostInterfCheck host = new HostInterfCheck { CheckResult = true };
             ComParams com = new ComParams { GroupNames = new[] { "Cavity", "Core" }, Metric = true };
-            InterfCheckingDg dg = new InterfCheckingDg(new InterfCheckPresenterClr(Module1.NewNativePresenter<InterfCheckPresenterBase>(host)), com, new[] { new CheckSpec(true) { Check = "Cavity", Against = "Core" } });
+            InterfCheckingDg dg = new InterfCheckingDg(new InterfCheckPresenterClr(Module1.NewNativePresenter<InterfCheckPresenterBase>(host)), com, new CheckSpec[0]);
             InterfCheckPresenterClr.gInterfChkDg = dg;
             dg.Show();
             DataGridView grid = Ui.Find<DataGridView>(dg, "dgv");
             grid.Focus();
-            DataGridViewComboBoxColumn against = (DataGridViewComboBoxColumn)grid.Columns[2];
+            DataGridViewComboBoxColumn check = (DataGridViewComboBoxColumn)grid.Columns[1];
 
             grid.CurrentCell = grid[1, 0];
             grid.BeginEdit(true);
-            grid.EditingControl.Text = "Slide";
+            ((ComboBox)grid.EditingControl).SelectedItem = "Cavity";
+            grid.CurrentCell = grid[2, 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Mold Base";
             grid.CurrentCell = grid[3, 0];
-            grid.CurrentCell = grid[0, grid.NewRowIndex];
-            Assert.Equal(new[] { "Cavity", "Core", "Slide" }, against.Items.Cast<string>());
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "0.01";
 
             string lines = Ui.HostLines(() =>
             {
                 Ui.Find<Button>(dg, "SaveBtn").PerformClick();
                 Ui.Find<Button>(dg, "CheckBtn").PerformClick();
             });
-                        Assert.Contains("OnClickSave([Cavity; Core], [Slide against Core within 0.0500;  against  within 0.0500", lines);
+            Assert.Contains("OnClickSave([Cavity; Core], [Cavity against Mold Base within 0.0100])", lines);
+            Assert.Equal(new[] { "Cavity", "Core", "Mold Base" }, check.Items.Cast<string>());
             Assert.Contains("InterfCheckPresenter.OnCheck", lines);
             Assert.Contains("InterfCheckPresenter.OnClose", lines);
             Assert.Equal(DialogResult.OK, dg.DialogResult);

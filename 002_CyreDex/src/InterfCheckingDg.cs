@@ -16,11 +16,9 @@ namespace CyreDex {
 		private InterfCheckPresenterInterface mPresenter;
 		private ComParams mCom;
 		private CheckSpec[] mRows;
-		private BindingList<CheckSpec> mList;
 
 		private IContainer components;
 		private CisDataGridViewEditableComboboxes dgv;
-		private BindingSource checkSpecBindingSource;
 		private DataGridViewCheckBoxColumn activeDataGridViewCheckBoxColumn;
 		private DataGridViewComboBoxColumn checkDataGridViewComboBoxColumn;
 		private DataGridViewComboBoxColumn againstDataGridViewComboBoxColumn;
@@ -41,20 +39,19 @@ namespace CyreDex {
 
 		/// <summary>
 		/// The choices are the group names plus every group the rows already name, so each cell
-		/// value is one of its column's items.
+		/// value is one of its column's items. The grid holds one row per check.
 		/// </summary>
 		private void ShowData() {
+			dgv.Rows.Clear();
 			checkDataGridViewComboBoxColumn.Items.Clear();
 			againstDataGridViewComboBoxColumn.Items.Clear();
 			foreach (string name in mCom.GroupNames ?? new string[0])
 				AddChoice(name);
-			mList=new BindingList<CheckSpec>((mRows ?? new CheckSpec[0]).ToList());
-			foreach (CheckSpec row in mList) {
+			foreach (CheckSpec row in mRows ?? new CheckSpec[0]) {
 				AddChoice(row.Check);
 				AddChoice(row.Against);
+				dgv.Rows.Add(row.Active, row.Check, row.Against, row.Within);
 			}
-			mList.AddingNew+=new AddingNewEventHandler(mList_AddingNew);
-			checkSpecBindingSource.DataSource=mList;
 		}
 
 		private void AddChoice(string name) {
@@ -66,13 +63,24 @@ namespace CyreDex {
 				againstDataGridViewComboBoxColumn.Items.Add(name);
 		}
 
-		private void mList_AddingNew(object sender, AddingNewEventArgs e) {
-			e.NewObject=new CheckSpec(mCom.Metric);
+		/// <summary>
+		/// The rows that name a group, read back through CheckSpec's properties.
+		/// </summary>
+		private CheckSpec[] ReadRows() {
+			return dgv.Rows.Cast<DataGridViewRow>()
+				.Where(r => !string.IsNullOrEmpty(r.Cells[1].Value as string) || !string.IsNullOrEmpty(r.Cells[2].Value as string))
+				.Select(r => new CheckSpec(mCom.Metric) {
+					Active=true.Equals(r.Cells[0].Value),
+					Check=r.Cells[1].Value as string,
+					Against=r.Cells[2].Value as string,
+					Within=Convert.ToString(r.Cells[3].Value) })
+				.ToArray();
 		}
 
 		private void CallPresenter(PresenterCall call) {
-			dgv.EndEdit();
-			mRows=mList.ToArray();
+			if (!dgv.EndEdit())
+				return;
+			mRows=ReadRows();
 			call(ref mCom, ref mRows);
 			ShowData();
 		}
@@ -82,10 +90,27 @@ namespace CyreDex {
 		/// A group typed into a Check or Against cell is kept and offered in both columns.
 		/// </summary>
 		private void dgv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
-			if (!(dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) || !dgv.PreCellValidating(sender, e))
+			string text=e.FormattedValue as string;
+			if (!(dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn) || string.IsNullOrEmpty(text) || !dgv.PreCellValidating(sender, e))
 				return;
+			// The editing box selects the typed text first, so changing the column's items can find it.
+			ComboBox box=dgv.EditingControl as ComboBox;
+			if (box!=null) {
+				if (!box.Items.Contains(text))
+					box.Items.Add(text);
+				box.SelectedItem=text;
+			}
 			dgv.PostCellValidating(sender, e);
-			AddChoice(e.FormattedValue.ToString());
+			AddChoice(text);
+		}
+
+		/// <summary>
+		/// A row the user starts (the current row) shows a new check's defaults.
+		/// </summary>
+		private void dgv_UserAddedRow(object sender, DataGridViewRowEventArgs e) {
+			CheckSpec row=new CheckSpec(mCom.Metric);
+			dgv.CurrentRow.Cells[0].Value=row.Active;
+			dgv.CurrentRow.Cells[3].Value=row.Within;
 		}
 
 		private void OpenBtn_Click(object sender, EventArgs e) {
@@ -136,25 +161,21 @@ namespace CyreDex {
 			checkDataGridViewComboBoxColumn=new DataGridViewComboBoxColumn();
 			againstDataGridViewComboBoxColumn=new DataGridViewComboBoxColumn();
 			withinDataGridViewTextBoxColumn=new DataGridViewTextBoxColumn();
-			checkSpecBindingSource=new BindingSource(components);
 			OpenBtn=new Button();
 			SaveBtn=new Button();
 			SaveAsBtn=new Button();
 			CheckBtn=new Button();
 			CloseBtn=new Button();
 			((ISupportInitialize)dgv).BeginInit();
-			((ISupportInitialize)checkSpecBindingSource).BeginInit();
 			SuspendLayout();
 			// dgv
 			dgv.Anchor=AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			dgv.AutoGenerateColumns=false;
 			dgv.ColumnHeadersHeightSizeMode=DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			dgv.Columns.AddRange(new DataGridViewColumn[] {
 				activeDataGridViewCheckBoxColumn,
 				checkDataGridViewComboBoxColumn,
 				againstDataGridViewComboBoxColumn,
 				withinDataGridViewTextBoxColumn});
-			dgv.DataSource=checkSpecBindingSource;
 			dgv.Location=new Point(13, 13);
 			dgv.MultiSelect=false;
 			dgv.Name="dgv";
@@ -162,28 +183,23 @@ namespace CyreDex {
 			dgv.Size=new Size(455, 260);
 			dgv.TabIndex=0;
 			dgv.CellValidating+=new DataGridViewCellValidatingEventHandler(dgv_CellValidating);
+			dgv.UserAddedRow+=new DataGridViewRowEventHandler(dgv_UserAddedRow);
 			// activeDataGridViewCheckBoxColumn
-			activeDataGridViewCheckBoxColumn.DataPropertyName="Active";
 			activeDataGridViewCheckBoxColumn.HeaderText="Active";
 			activeDataGridViewCheckBoxColumn.Name="activeDataGridViewCheckBoxColumn";
 			activeDataGridViewCheckBoxColumn.Width=50;
 			// checkDataGridViewComboBoxColumn
 			checkDataGridViewComboBoxColumn.AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill;
-			checkDataGridViewComboBoxColumn.DataPropertyName="Check";
 			checkDataGridViewComboBoxColumn.HeaderText="Check";
 			checkDataGridViewComboBoxColumn.Name="checkDataGridViewComboBoxColumn";
 			// againstDataGridViewComboBoxColumn
 			againstDataGridViewComboBoxColumn.AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill;
-			againstDataGridViewComboBoxColumn.DataPropertyName="Against";
 			againstDataGridViewComboBoxColumn.HeaderText="Against";
 			againstDataGridViewComboBoxColumn.Name="againstDataGridViewComboBoxColumn";
 			// withinDataGridViewTextBoxColumn
-			withinDataGridViewTextBoxColumn.DataPropertyName="Within";
 			withinDataGridViewTextBoxColumn.HeaderText="Within";
 			withinDataGridViewTextBoxColumn.Name="withinDataGridViewTextBoxColumn";
 			withinDataGridViewTextBoxColumn.Width=80;
-			// checkSpecBindingSource
-			checkSpecBindingSource.DataSource=typeof(CheckSpec);
 			// OpenBtn
 			OpenBtn.Anchor=AnchorStyles.Bottom | AnchorStyles.Left;
 			OpenBtn.Location=new Point(13, 285);
@@ -247,7 +263,6 @@ namespace CyreDex {
 			Text="Interference Checking";
 			FormClosed+=new FormClosedEventHandler(InterfCheckingDg_FormClosed);
 			((ISupportInitialize)dgv).EndInit();
-			((ISupportInitialize)checkSpecBindingSource).EndInit();
 			ResumeLayout(false);
 		}
 	}
