@@ -68,12 +68,12 @@ namespace CyreDex {
 		/// </summary>
 		private CheckSpec[] ReadRows() {
 			return dgv.Rows.Cast<DataGridViewRow>()
-				.Where(r => !string.IsNullOrEmpty(r.Cells[1].Value as string) || !string.IsNullOrEmpty(r.Cells[2].Value as string))
 				.Select(r => new CheckSpec(mCom.Metric) {
 					Active=true.Equals(r.Cells[0].Value),
 					Check=r.Cells[1].Value as string,
 					Against=r.Cells[2].Value as string,
 					Within=Convert.ToString(r.Cells[3].Value) })
+				.Where(row => !string.IsNullOrEmpty(row.Check) || !string.IsNullOrEmpty(row.Against))
 				.ToArray();
 		}
 
