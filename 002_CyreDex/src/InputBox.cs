@@ -9,7 +9,7 @@ namespace CyreDex {
 	/// </summary>
 	public class InputBox : Form {
 
-		private IContainer components;
+		private IContainer components=null;
 		private Label promptLabel;
 		private TextBox inputTextBox;
 		private Button okBtn;
@@ -32,7 +32,6 @@ namespace CyreDex {
 		}
 
 		private void InitializeComponent() {
-			components=new Container();
 			promptLabel=new Label();
 			inputTextBox=new TextBox();
 			okBtn=new Button();

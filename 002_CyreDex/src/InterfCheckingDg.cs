@@ -17,7 +17,7 @@ namespace CyreDex {
 		private ComParams mCom;
 		private CheckSpec[] mRows;
 
-		private IContainer components;
+		private IContainer components=null;
 		private CisDataGridViewEditableComboboxes dgv;
 		private DataGridViewCheckBoxColumn activeDataGridViewCheckBoxColumn;
 		private DataGridViewComboBoxColumn checkDataGridViewComboBoxColumn;
@@ -155,7 +155,6 @@ namespace CyreDex {
 		}
 
 		private void InitializeComponent() {
-			components=new Container();
 			dgv=new CisDataGridViewEditableComboboxes();
 			activeDataGridViewCheckBoxColumn=new DataGridViewCheckBoxColumn();
 			checkDataGridViewComboBoxColumn=new DataGridViewComboBoxColumn();

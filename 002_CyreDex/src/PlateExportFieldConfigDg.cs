@@ -14,7 +14,7 @@ namespace CyreDex {
 		private PlateExportField field;
 		private PlateExportFieldOptionsPanel optionsPanel;
 
-		private IContainer components;
+		private IContainer components=null;
 		private Label typeLabel;
 		private ComboBox typeComboBox;
 		private Label headerLabel;
@@ -118,7 +118,6 @@ namespace CyreDex {
 		}
 
 		private void InitializeComponent() {
-			components=new Container();
 			typeLabel=new Label();
 			typeComboBox=new ComboBox();
 			headerLabel=new Label();
