@@ -1,8 +1,8 @@
 // Stand-in for the CAD program that loads this module: its configuration readers and the native
 // presenters it hands to the module's wrappers. The host's native code is not here. A native
 // presenter is a block of memory the host allocates, with the host's data kept beside it; every
-// call prints one line with what it got and answers from that data. The license handler stands in
-// for a licence server and refuses every code.
+// call prints one line with what it got and answers from that data (an Open with nothing kept yet
+// leaves what it got). The license handler stands in for a licence server and refuses every code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,6 +132,8 @@ internal partial class Module1
 	internal static unsafe void InterfCheckOnClickOpen(InterfCheckPresenterBase* p, ref CyreDex.ComParams com, ref CyreDex.CheckSpec[] rows)
 	{
 		HostInterfCheck host = Host<HostInterfCheck>(p, "InterfCheckPresenter.OnClickOpen", com.GroupNames, rows);
+		if (host.Com == null)
+			return;
 		com = host.Com;
 		rows = host.Rows;
 	}
