@@ -280,6 +280,12 @@ namespace Tests
             Assert.Equal(text, new string(copy));
             Assert.IsType<msclr.interop.HGlobalString>(context._clean_up_list.Single());
             context.Dispose();
+
+            ATL.NativeString target = default(ATL.NativeString), source = default(ATL.NativeString);
+            Module1.SetStringText(&target, "old");
+            Module1.SetStringText(&source, "new");
+            ATL.NativeString.CopyNativeString(&target, &source);
+            Assert.Equal("new", new string(Module1.GetBufferSource(&target)));
         }
     }
 }

@@ -11,13 +11,12 @@ namespace ATL
 	internal struct NativeString
 	{
 		/// <summary>
-		/// Copy assignment that concatenates the source handle onto the destination rather than
-		/// replacing it.
+		/// Copy assignment: the destination's text is replaced by a copy of the source's.
 		/// </summary>
 		[SpecialName]
 		public static unsafe void CopyNativeString(NativeString* destination, NativeString* source)
 		{
-			Module1.ConcatStringHandles(destination, source);
+			Module1.AssignStringHandle(destination, source);
 		}
 
 		[SpecialName]
