@@ -156,6 +156,9 @@ namespace Tests
             Assert.Contains("BomConfigPresenter.OnOk([Part])", lines);
             Assert.Contains("MpDgPresenter.OnChangeHorClear(2.5)", lines);
             Assert.Contains("MpDgPresenter.CalcEvaluate(25.4*2 é)", lines);
+
+            PlateRow copy = new PlateRow { Allow_x_offset = true, Allow_y_offset = true }.Copy();
+            Assert.True(copy.Allow_x_offset && copy.Allow_y_offset);
         }
 
         [Fact]

@@ -68,6 +68,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DefaultOutputDirectoryIsNotSavedAsAnOverride()
+        {
+            PlateExportCommonOptions opts = new PlateExportCommonOptions();
+            opts.InitToDefaults();
+            opts.DefaultOutDir = "/jobs/1234";
+            PlateExportCommonOptionsControl control = new PlateExportCommonOptionsControl();
+            control.Init(opts, null);
+            control.UpdateUnboundDataFromDg();
+            Assert.Null(control.GetParams().OverrideOutDir);
+        }
+
+        [Fact]
         public void AddingStopsAtTwentyFields()
         {
             PlateExportConfigurationDg dg = OpenDefaults();
@@ -129,7 +141,8 @@ namespace Tests
         [Fact]
         public void OptionsPanelsRefuseEmptyInput()
         {
-            foreach (PlateExportField field in new PlateExportField[] { new GenericComboboxPlateExportField(null), new FixedTextPlateExportField(null) })
+            PlateCodeExportField codes = new PlateCodeExportField(null);
+            foreach (PlateExportField field in new PlateExportField[] { new GenericComboboxPlateExportField(null), new FixedTextPlateExportField(null), codes })
             {
                 Form form = new Form();
                 PlateExportFieldOptionsPanel panel = OptionsPanelFactory.Go(field.FieldType, field);
@@ -140,7 +153,23 @@ namespace Tests
                 Assert.Equal("Error", box.Caption);
                 form.Close();
             }
+            Assert.Equal(12, codes.Items.Count);
             Assert.Null(OptionsPanelFactory.Go(PlateExportField.PefType.JOBNO, new JobnoExportField()));
+        }
+
+        [Fact]
+        public void ComboPanelFillsAFieldThatHasNoList()
+        {
+            GenericComboboxPlateExportField field = new GenericComboboxPlateExportField(null) { Items = null };
+            Form form = new Form();
+            PlateExportFieldOptionsPanel panel = OptionsPanelFactory.Go(field.FieldType, field);
+            form.Controls.Add(panel);
+            form.Show();
+            Ui.WhenShown<InputBox>(ib => { Ui.Find<TextBox>(ib, "inputTextBox").Text = "Rough"; Ui.Find<Button>(ib, "okBtn").PerformClick(); });
+            Ui.Find<Button>(panel, "addItemButton").PerformClick();
+            Assert.True(panel.OnOk());
+            Assert.Equal(new[] { "Rough" }, field.Items);
+            form.Close();
         }
 
         [Fact]
@@ -192,6 +221,11 @@ namespace Tests
             Assert.Equal("/jobs/out", read.DefaultOutDir);
             Assert.Equal(EveryKindOfField().Select(f => f.FieldType + f.HeaderText + f.Required + f.GetOptionsString() + f.GetExampleText()),
                          fields.Select(f => f.FieldType + f.HeaderText + f.Required + f.GetOptionsString() + f.GetExampleText()));
+
+            PlateExportField[] noItems = { new PlateCodeExportField(new List<Pair<string, string>>()), new GenericComboboxPlateExportField(null) };
+            Assert.Equal(0, PlateExportConfigFileIO.WriteCfgx(path, opts, new BindingList<PlateExportField>(noItems)));
+            Assert.Equal(0, PlateExportConfigFileIO.LoadCfgx(path, out read, out fields));
+            Assert.Equal(noItems.Select(f => f.FieldType), fields.Select(f => f.FieldType));
             File.Delete(path);
         }
 

@@ -46,7 +46,7 @@ namespace CyreDex
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // if header cell was clicked, bail
-            if (e.ColumnIndex < 0)
+            if (e.ColumnIndex < 0 || e.RowIndex < 0)
                 return;
 
             // open the drop-down of a combobox cell on the first click

@@ -42,7 +42,7 @@ namespace CyreDex
 
         private void changeOutDirButton_Click(object sender, EventArgs e)
         {
-            var outDirPicker = new FolderBrowserDialog();
+            using var outDirPicker = new FolderBrowserDialog();
             outDirPicker.Description = "Select the output directory";
 
             // If there is a valid default dir, open it when we click the button. Otherwise, open
@@ -56,10 +56,18 @@ namespace CyreDex
                 outDirPicker.SelectedPath = mComOpts.DefaultOutDir;
             }
 
-            // If the user has clicked a directory, then set this to the new output directory.
-            if (outDirPicker.ShowDialog() == DialogResult.OK && outDirPicker.SelectedPath != mComOpts.DefaultOutDir)
+            // If the user has clicked a directory, then set this to the new output directory. Picking
+            // the default directory goes back to default mode.
+            if (outDirPicker.ShowDialog() == DialogResult.OK)
             {
-                SetOutDirToUserSelected(outDirPicker.SelectedPath);
+                if (outDirPicker.SelectedPath != mComOpts.DefaultOutDir)
+                {
+                    SetOutDirToUserSelected(outDirPicker.SelectedPath);
+                }
+                else
+                {
+                    SetOutDirToDefault();
+                }
             }
         }
 
@@ -180,9 +188,9 @@ namespace CyreDex
             mComOpts.Formats.CatiaV5 = cbOutputCatiaV5.Checked;
             mComOpts.Misc.useUnderscores = useUnderscoreCb.Checked;
             mComOpts.Misc.allCaps = allCapsCb.Checked;
-            // The override is always taken from the text box, even in default mode. Only the
-            // placeholder text is turned into null.
-            mComOpts.OverrideOutDir = outDir.Text;
+            // The override is taken from the text box in override mode only. In default mode, and
+            // for the placeholder text, it is null.
+            mComOpts.OverrideOutDir = outDir.Enabled ? outDir.Text : null;
 
             if (mComOpts.OverrideOutDir == JobDirDefault)
             {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using CyreDex.PlateExport;
 using System.ComponentModel;
+using System.Collections.Generic;
 
 namespace CyreDex {
     /// <summary>
@@ -210,7 +211,6 @@ namespace CyreDex {
 
         override public bool OnOk() {
             PlateCodeExportField pcFieldRow = row as PlateCodeExportField;
-            pcFieldRow.Items.Clear();
 
             // An empty table is rejected. The same happens when any name or code is blank, as
             // checked below.
@@ -230,6 +230,7 @@ namespace CyreDex {
             }
 
             // Pairs are copied into the field only after every entry has passed the checks.
+            pcFieldRow.Items.Clear();
             foreach (Pair<string,string> p in items) {
                 pcFieldRow.Items.Add(new Pair<string, string>(p.First, p.Second));
             }
@@ -290,23 +291,25 @@ namespace CyreDex {
         }
 
         /// <summary>
-        /// The list box is copied into the field first, and the count is checked afterwards.
+        /// The list box is copied into a new list first, and the count is checked afterwards. The
+        /// field gets the list only when the check passes.
         /// </summary>
         override public bool OnOk() {
             GenericComboboxPlateExportField gcspeRow = (GenericComboboxPlateExportField)row;
             
-            gcspeRow.Items.Clear();
+            List<string> items = new List<string>();
             if (lb.Items != null) {
                 foreach (String s in lb.Items) {
-                    gcspeRow.Items.Add(s);
+                    items.Add(s);
                 }
             }
 
-            if (gcspeRow.Items.Count <= 0) {
+            if (items.Count <= 0) {
                 MessageBox.Show("At least one item must be added to the list", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
+            gcspeRow.Items = items;
             return true;
         }
     }

@@ -23,6 +23,8 @@ namespace CyreDex {
             copy.Weight = this.Weight;
             copy.X_offset = this.X_offset;
             copy.Y_offset = this.Y_offset;
+            copy.Allow_x_offset = this.Allow_x_offset;
+            copy.Allow_y_offset = this.Allow_y_offset;
             return copy;
         } //end method Copy
 

@@ -188,7 +188,7 @@ namespace CyreDex.PlateExport
                 return DialogResult.Abort;
             }
 
-            PlateExportFieldConfigDg fieldDg = new PlateExportFieldConfigDg(mRows[row]);
+            using PlateExportFieldConfigDg fieldDg = new PlateExportFieldConfigDg(mRows[row]);
             DialogResult r = fieldDg.ShowDialog() ;
 
             if ( r == DialogResult.OK)

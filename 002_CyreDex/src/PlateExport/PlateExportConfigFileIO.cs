@@ -183,11 +183,11 @@ namespace CyreDex.PlateExport
                 {
                     var plateCodeField = field as PlateCodeExportField;
                     System.Collections.Generic.IList<ConfigSetting> subs = fieldRoot.GetNamedChildren(PLATECODEPAIR);
-                    if (subs.Count <= 0)
+                    // With no saved pairs the field keeps the default plate names it was made with.
+                    if (subs.Count > 0)
                     {
-                        continue;
+                        plateCodeField.Items = new List<Pair<string, string>>();
                     }
-                    plateCodeField.Items = new List<Pair<string, string>>();
                     foreach (ConfigSetting pair in subs)
                     {
                         // "X:Y" gives ("X","Y"). An entry with no colon or with more than one is
@@ -203,11 +203,10 @@ namespace CyreDex.PlateExport
                 {
                     var comboField = field as GenericComboboxPlateExportField;
                     System.Collections.Generic.IList<ConfigSetting> subs = fieldRoot.GetNamedChildren(COMBOBOXITEM);
-                    if (subs.Count <= 0)
+                    if (subs.Count > 0)
                     {
-                        continue;
+                        comboField.Items = new List<string>();
                     }
-                    comboField.Items = new List<string>();
                     foreach (ConfigSetting item in subs)
                     {
                         comboField.Items.Add(item.Value);
