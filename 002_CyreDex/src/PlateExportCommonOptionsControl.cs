@@ -8,8 +8,8 @@ namespace CyreDex
     public partial class PlateExportCommonOptionsControl : UserControl
     {
         /// <summary>
-        /// Held by reference and edited in place, so the caller sees the changes through the same
-        /// object that GetComOpts and GetParams return.
+        /// A copy of the options given to Init, edited in place, so the caller sees the changes
+        /// only through what GetComOpts and GetParams return.
         /// </summary>
         private PlateExportCommonOptions mComOpts;
         private EventNotifier mNotifier;
