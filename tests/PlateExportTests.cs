@@ -234,15 +234,21 @@ namespace Tests
         {
             string broken = Path.GetTempFileName();
             File.WriteAllText(broken, "<PlateExport");
-            foreach (string path in new[] { broken, broken + ".missing" })
+            string unknownField = broken + ".cfgx";
+            File.WriteAllText(unknownField, "<Settings><PlateExport><Common><Step>true</Step></Common><FileNameTemplate><Field><Type>?</Type></Field></FileNameTemplate></PlateExport></Settings>");
+            foreach (string path in new[] { broken, broken + ".missing", unknownField })
             {
                 PlateExportCommonOptions opts;
                 BindingList<PlateExportField> fields;
                 Assert.Equal(-1, PlateExportConfigFileIO.LoadCfgx(path, out opts, out fields));
                 Assert.True(opts.Holes.extractedHoles && opts.Misc.useUnderscores);
                 Assert.Equal(new[] { "Jobno", "Plate Name" }, fields.Select(f => f.HeaderText));
+                PlateExportConfigControl control = new PlateExportConfigControl();
+                control.Init(path);
+                Assert.True(control.mComOpts.Holes.extractedHoles && !control.mComOpts.Formats.Step);
             }
             File.Delete(broken);
+            File.Delete(unknownField);
         }
 
         [Fact]

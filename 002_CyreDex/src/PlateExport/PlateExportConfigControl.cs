@@ -91,6 +91,7 @@ namespace CyreDex.PlateExport
             catch
             {
                 // really no need to complain here
+                mComOpts = new PlateExportCommonOptions();
                 mComOpts.InitToDefaults();
                 mRows = PlateExportFieldFactory.CreateDefaults();
              
