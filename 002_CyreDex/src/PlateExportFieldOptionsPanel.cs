@@ -370,9 +370,9 @@ namespace CyreDex {
                 ++rbCount;
             }
 
-            // Vertical space for the buttons. With 9 formats this is 75, so the example label sits
-            // at y 85 and the panel is 115 high.
-            int labelHeight = DateExportField.DateFormats.Length / 3 * 25;
+            // Vertical space for the buttons, 20 a row and 40 above the first. With 9 formats this is
+            // 100, so the example label sits at y 110, below the last row, and the panel is 140 high.
+            int labelHeight = DateExportField.DateFormats.Length / 3 * 20 + 40;
 
             exLabel = new Label();
             exLabel.AutoSize = true;
